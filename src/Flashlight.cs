@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Flashlight : MonoBehaviour {
+
+	public GameObject flash;
+	public float timer = 0f;
+
+
+	// Update is called once per frame
+	public virtual void Update() {
+		bool ar;
+		ar = true;
+
+		timer = timer + Time.deltaTime;
+
+
+		// The 0.1 s wait keeps the press that turned the light on from turning it off at once.
+		// Holding F longer, or pressing it again, turns it off.
+		if (Input.GetKeyDown (KeyCode.F)) {
+			if (flash.active == false) {
+				timer = 0f;
+				flash.active = true;
+			}
+		}
+
+		if (flash.active == ar) {
+
+			if (Input.GetKey (KeyCode.F)) {
+				if (timer > 0.1f) {
+
+					flash.active = false;
+					timer = 0f;
+				}
+			}
+		}
+
+
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class playsound : MonoBehaviour
+{
+	public AudioSource test;
+
+    public playsound()
+    {
+    }
+
+    public void Start()
+    {
+        // Playback starts 37 seconds into the clip.
+        test.time = 37f;
+	    test.Play();
+	}
+} 
