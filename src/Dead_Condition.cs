@@ -14,7 +14,7 @@ public class Dead_Condition : MonoBehaviour {
 
 
 	// Use this for initialization
-	public virtual void Main () 
+	public virtual void Start () 
 	{
 		Cursor.visible = false;
 	}

@@ -57,6 +57,7 @@ public class DeckLoad : MonoBehaviour {
 	public virtual void Start()
 	{
 		originalPos =sur.transform.position;
+		Main ();
 	}
 	
 	// Update is called once per frame
