@@ -38,7 +38,7 @@ namespace UnityEngine
 		}
 
 		// One frame of the given length, with the given keys held: Start once for each script not yet started,
-		// then Update, then the coroutines whose wait has passed.
+		// then Update, then the coroutines whose wait has passed (a wait counts from the frame after its yield).
 		public static void Frame (float seconds, params KeyCode[] held)
 		{
 			if (!Application.isPlaying)
@@ -46,6 +46,7 @@ namespace UnityEngine
 			Input.before = Input.held;
 			Input.held = new HashSet<KeyCode> (held);
 			Time.deltaTime = seconds * Time.timeScale;
+			List<Routine> waiting = routines.ToList ();
 			foreach (MonoBehaviour b in Scripts ().Where (b => !b.started && Live (b))) {
 				b.started = true;
 				if (Call (b, "Start") is IEnumerator steps)
@@ -54,7 +55,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Scripts ().Where (b => b.started))
 				if (Live (b))
 					Call (b, "Update");
-			foreach (Routine r in routines.ToList ()) {
+			foreach (Routine r in waiting) {
 				r.wait -= Time.deltaTime;
 				if (r.wait <= 0f) {
 					routines.Remove (r);

@@ -8,12 +8,9 @@ public class MenuTests : SceneTest
 
 	public MenuTests ()
 	{
-		menu = Put<Pressstart> ();
-		menu.choosedeck = Obj (active: false);
-		menu.optionsmenu = Obj (active: false);
-		menu.but1 = Obj ();
-		menu.but2 = Obj ();
-		menu.audioobject = Obj ();
+		menu = Wire<Pressstart> ();
+		menu.choosedeck.active = false;
+		menu.optionsmenu.active = false;
 	}
 
 	[Fact]
@@ -94,10 +91,9 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void MenuCameraSwapsAfter22Seconds ()
 	{
-		menuanimation anim = Put<menuanimation> ();
-		anim.cam1 = Obj ();
-		anim.cam2 = Obj (active: false);
-		anim.can = Obj (active: false);
+		menuanimation anim = Wire<menuanimation> ();
+		anim.cam2.active = false;
+		anim.can.active = false;
 		Time.timeScale = 0.01f;
 		Player.Frame (0.02f);
 		Assert.Equal (1f, Time.timeScale);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -20,4 +21,21 @@ public abstract class SceneTest
 	{
 		return new GameObject (typeof (T).Name).AddComponent<T> ();
 	}
+
+	// Puts the script on an object and points each GameObject field at an object of its own, 1000 apart along x.
+	protected static T Wire<T> () where T : MonoBehaviour, new()
+	{
+		T script = Put<T> ();
+		int i = 0;
+		foreach (var f in typeof (T).GetFields ().Where (f => f.FieldType == typeof (GameObject)))
+			f.SetValue (script, Obj (1000 * ++i));
+		return script;
+	}
+
+	protected static void At (GameObject who, GameObject where, float dx = 0)
+	{
+		who.transform.position = where.transform.position + new Vector3 (dx, 0, 0);
+	}
+
+	protected static float Y (GameObject o) { return o.transform.position.y; }
 }
