@@ -37,5 +37,12 @@ public abstract class SceneTest
 		who.transform.position = where.transform.position + new Vector3 (dx, 0, 0);
 	}
 
+	// Stands who 1.5 from where and holds E for a frame.
+	protected static void PressE (GameObject who, GameObject where)
+	{
+		At (who, where, 1.5f);
+		Player.Frame (0.02f, KeyCode.E);
+	}
+
 	protected static float Y (GameObject o) { return o.transform.position.y; }
 }

@@ -59,8 +59,7 @@ public class ShipTests : SceneTest
 	public void PianoViewPlaysNotesAndQGoesBack ()
 	{
 		ship.piano.active = false;
-		At (ship.sur, ship.piano, 1.5f);
-		Player.Frame (0.02f, KeyCode.E);
+		PressE (ship.sur, ship.piano);
 		Assert.True (ship.piano.active);
 		Assert.False (ship.surcam.active);
 		foreach (GameObject note in new[] { ship.f, ship.g, ship.h, ship.j })
@@ -77,8 +76,7 @@ public class ShipTests : SceneTest
 	public void SquashViewAndBack ()
 	{
 		ship.sursquash.active = false;
-		At (ship.sur, ship.squashpress, 1.5f);
-		Player.Frame (0.02f, KeyCode.E);
+		PressE (ship.sur, ship.squashpress);
 		Assert.True (ship.sursquash.active);
 		Assert.False (ship.surcam.active);
 		Player.Frame (0.02f, KeyCode.Q);
