@@ -47,12 +47,13 @@ namespace UnityEngine
 			Input.held = new HashSet<KeyCode> (held);
 			Time.deltaTime = seconds * Time.timeScale;
 			List<Routine> waiting = routines.ToList ();
-			foreach (MonoBehaviour b in Scripts ().Where (b => !b.started && Live (b))) {
+			List<MonoBehaviour> scripts = objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+			foreach (MonoBehaviour b in scripts.Where (b => !b.started && Live (b))) {
 				b.started = true;
 				if (Call (b, "Start") is IEnumerator steps)
 					Resume (new Routine { steps = steps });
 			}
-			foreach (MonoBehaviour b in Scripts ().Where (b => b.started))
+			foreach (MonoBehaviour b in scripts.Where (b => b.started))
 				if (Live (b))
 					Call (b, "Update");
 			foreach (Routine r in waiting) {
@@ -62,11 +63,6 @@ namespace UnityEngine
 					Resume (r);
 				}
 			}
-		}
-
-		static List<MonoBehaviour> Scripts ()
-		{
-			return objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 		}
 
 		static bool Live (MonoBehaviour b)
@@ -112,7 +108,7 @@ namespace UnityEngine
 		public static bool isPlaying { get; internal set; } = true;
 
 		public static void LoadLevel (string name) { loadedLevelName = name; }
-		public static void LoadLevelAsync (string name) { loadedLevelName = name; }
+		public static void LoadLevelAsync (string name) { LoadLevel (name); }
 		public static void Quit () { isPlaying = false; }
 	}
 

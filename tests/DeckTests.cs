@@ -75,8 +75,7 @@ public class DeckTests : SceneTest
 	public void CdeckKeyOpensTheFinalDoor ()
 	{
 		CDECK c = Cdeck ();
-		At (c.sur, c.doorknob);
-		Player.Frame (0.02f, KeyCode.E);
+		PressE (c.sur, c.doorknob);
 		Assert.True (c.doorfinal.active);
 		PressE (c.sur, c.key);
 		Assert.True (c.keyobtain.active);
