@@ -16,7 +16,7 @@ public class Flashlight : MonoBehaviour {
 
 
 		// The 0.1 s wait keeps the press that turned the light on from turning it off at once.
-		// Holding F longer, or pressing it again, turns it off.
+		// Pressing it again turns it off.
 		if (Input.GetKeyDown (KeyCode.F)) {
 			if (flash.active == false) {
 				timer = 0f;
@@ -26,7 +26,7 @@ public class Flashlight : MonoBehaviour {
 
 		if (flash.active == ar) {
 
-			if (Input.GetKey (KeyCode.F)) {
+			if (Input.GetKeyDown (KeyCode.F)) {
 				if (timer > 0.1f) {
 
 					flash.active = false;

@@ -27,9 +27,9 @@ public class pause : MonoBehaviour
 			((Behaviour)Camera.main.GetComponent("DepthOfField")).enabled = true; 
 			((AudioListener)Camera.main.GetComponent("AudioListener")).enabled = false; 
 		}  
-        // Opening sets timer to 0; at 60 fps each frame adds about 0.00017, so closing waits six
-        // frames.
-        if (pauseimage.active == a && Input.GetKey(KeyCode.Escape) && !(timer <= 0.001f))
+        // Opening sets timer to 0; at 60 fps each frame adds about 0.00017, so a new press closes
+        // it only after six frames.
+        if (pauseimage.active == a && Input.GetKeyDown(KeyCode.Escape) && !(timer <= 0.001f))
         { 
 			pauseimage.active = false; 
 			Time.timeScale = 1f; 

@@ -241,6 +241,8 @@ public class DeckTests : SceneTest
 		Flashlight l = Wire<Flashlight> ();
 		l.flash.active = false;
 		Player.Frame (0.02f, KeyCode.F);
+		for (int i = 0; i < 7; i++)
+			Player.Frame (1 / 60f, KeyCode.F);
 		Assert.True (l.flash.active);
 		Player.Frame (0.2f);
 		Player.Frame (0.02f, KeyCode.F);
@@ -314,6 +316,9 @@ public class DeckTests : SceneTest
 		Assert.True (p.pauseimage.active && blur.enabled);
 		Assert.Equal (0.01f, Time.timeScale);
 		Assert.False (walk.enabled || ears.enabled);
+		for (int i = 0; i < 7; i++)
+			Player.Frame (1 / 60f, KeyCode.Escape);
+		Assert.True (p.pauseimage.active);
 		Player.Frame (0.2f);
 		Player.Frame (0.02f, KeyCode.Escape);
 		Assert.False (p.pauseimage.active || blur.enabled);
