@@ -30,21 +30,21 @@ public class dinnerscript : MonoBehaviour
         distancekey = Vector3.Distance(sur.transform.position, key.transform.position);
         // Water climbs factor units per second, 0.5 by default, while the player is within 35
         // units.
-        if (!(distance >= 35f))
+        if (distance < 35f)
             wat.transform.Translate(0, Time.deltaTime*factor, 0); 
-        if (!(distancekey >= 2f) && (Input.GetKey(KeyCode.E)))  
+        if (distancekey < 2f && Input.GetKey(KeyCode.E))  
 		{
 			key.active = false; 
 			keyobtain.active = true;
 		}  
         // An active keyobtain is the has-key flag; key pickup runs first, so both can happen in
         // one frame.
-        if (!(distancedoor >= 2f) && (Input.GetKey(KeyCode.E)) 
+        if (distancedoor < 2f && Input.GetKey(KeyCode.E) 
                && keyobtain.active == b) 
 		{ 
 			door.active = false; 
 			dooropen.active = true; 
 		}  
-        if (!(distancedoor >= 2f) && Input.GetKey(KeyCode.E) && !keyobtain.active) lockedbox.active = true;
+        if (distancedoor < 2f && Input.GetKey(KeyCode.E) && !keyobtain.active) lockedbox.active = true;
     }
 } 

@@ -47,7 +47,7 @@ public class edeck : MonoBehaviour
         float distancevalve = Vector3.Distance(sur.transform.position, valve.transform.position);
         // Holding E within 2 units of the first knob opens the pressure door; the swap repeats
         // each held frame.
-        if (!(distancedoorpress >= 2f) && (Input.GetKey(KeyCode.E))) 
+        if (distancedoorpress < 2f && Input.GetKey(KeyCode.E)) 
 		{ 
 			doorpressureopen.active = true; 
 			doorpressure.active = false; 
@@ -58,7 +58,7 @@ public class edeck : MonoBehaviour
 		
         // With water above 109.5 the door breaks; clearing doorpressureopen halts that rise and
         // stops this block repeating.
-        if (!(water.transform.position.y <= 109.5f) 
+        if (water.transform.position.y > 109.5f 
                && doorpressureopen.active == a)
         { 
 			door.active = false; 
@@ -66,7 +66,7 @@ public class edeck : MonoBehaviour
 			doorbreak.active = true; 
 			doorpressureopen.active = false; 
 		}  
-        if (!(distancedoor >= 2f) && (Input.GetKey(KeyCode.E)))
+        if (distancedoor < 2f && Input.GetKey(KeyCode.E))
         { 
 			doorclosed.active = false; 
 			dooropen.active = true; 
@@ -74,13 +74,13 @@ public class edeck : MonoBehaviour
         // The second door adds 0.03 units per second, on top of any pressure-door rise.
         if (dooropen.active == a) 
             water.transform.position = new Vector3(water.transform.position.x,(water.transform.position.y + (Time.deltaTime*0.03f)), water.transform.position.z);
-        if (!(distancedoor2 >= 2f) && (Input.GetKey(KeyCode.E)))
+        if (distancedoor2 < 2f && Input.GetKey(KeyCode.E))
         {
             doorclosed2.active = false;
             dooropen2.active = true;
         }
 
-        if (!(distancevalve >= 2f) && (Input.GetKey(KeyCode.E)))
+        if (distancevalve < 2f && Input.GetKey(KeyCode.E))
         {
             valve.active = false;
             valveup.active = true;

@@ -19,7 +19,7 @@ public class finalsinkcode : MonoBehaviour
         distance = Vector3.Distance(sur.transform.position, boat.transform.position);
         // Reaching the boat swaps the player for the camera; confirm latches so sinking continues
         // afterward.
-        if (!(distance >= 2f)) 
+        if (distance < 2f) 
 		{ 
 			sur.active = false; 
 			cam.active = true; 
@@ -29,7 +29,7 @@ public class finalsinkcode : MonoBehaviour
         if (confirm == 1)
             boat.transform.position = new Vector3(boat.transform.position.x,boat.transform.position.y, (boat.transform.position.z + (-Time.deltaTime)));
         // At one unit per second along -z, the menu loads once the boat passes -570.
-        if (!(boat.transform.position.z >= -570f)) 
+        if (boat.transform.position.z < -570f) 
             Application.LoadLevel("menu");
 	}
 } 

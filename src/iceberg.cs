@@ -25,21 +25,21 @@ public class iceberg : MonoBehaviour
         bool a = true;
         timer += Time.deltaTime; 
         // Runs only between 3 and 3.1 seconds, moving the intro camera once.
-        if (!(timer <= 3f) && !(timer >= 3.1f)) 
+        if (timer > 3f && timer < 3.1f) 
 		{ 
 			camintro.transform.position = campos2.transform.position; 
 			campos2.active = true; 
 		}
         // After 5 seconds control passes to the player, once.
-        if (!(timer <= 5f) && camintro.active == a)
+        if (timer > 5f && camintro.active == a)
         { 
 			camintro.active = false; 
 			sur.active = true; 
 		}
 		 
         distance = Vector3.Distance(sur.transform.position, sign.transform.position);
-        if (!(distance >= 10)) { p.active = true; bell.active = true; }
-        if (!(p.transform.position.x <= -330)) if (!(p.transform.position.x >= -225))
+        if (distance < 10) { p.active = true; bell.active = true; }
+        if (p.transform.position.x > -330 && p.transform.position.x < -225)
 		{ 
 			float x = 1; 
 			// Sine of deltaTime is tiny: at 0.02 seconds x is about -26.32.
@@ -48,13 +48,13 @@ public class iceberg : MonoBehaviour
 			shakeobject.active = true; 
 		}  
         // p moving right past -192 ends the shake; past -110 the next level loads.
-        if (!(p.transform.position.x <= -192f)) 
+        if (p.transform.position.x > -192f) 
 		{ 
 			sur.active = false; 
 			cam1.active = true; 
 			shakeobject.active = false; 
 		}
-        if (!(p.transform.position.x <= -110f)) 
+        if (p.transform.position.x > -110f) 
             Application.LoadLevel("sinkF");
 	}
 } 

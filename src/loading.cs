@@ -17,6 +17,6 @@ public class loading : MonoBehaviour
     {
         timer += Time.deltaTime;
         // Setting timer to -1000 keeps the async load from being requested again.
-        if (!(timer <= time)) { Application.LoadLevelAsync(level); timer = -1000; }
+        if (timer > time) { Application.LoadLevelAsync(level); timer = -1000; }
 	}
 } 

@@ -22,7 +22,7 @@ public class menuanimation : MonoBehaviour
     public void Update()
     {
         timer += Time.deltaTime;
-        if (!(timer <= 22f)) 
+        if (timer > 22f) 
 		{ 
 			cam2.active = true; 
 			cam1.active = false; 

@@ -29,7 +29,7 @@ public class pause : MonoBehaviour
 		}  
         // Opening sets timer to 0; at 60 fps each frame adds about 0.00017, so a new press closes
         // it only after six frames.
-        if (pauseimage.active == a && Input.GetKeyDown(KeyCode.Escape) && !(timer <= 0.001f))
+        if (pauseimage.active == a && Input.GetKeyDown(KeyCode.Escape) && timer > 0.001f)
         { 
 			pauseimage.active = false; 
 			Time.timeScale = 1f; 

@@ -16,7 +16,7 @@ public class wakeupcode : MonoBehaviour
     {
         timer += Time.deltaTime;
         // After 25 seconds the player replaces the camera, reapplied every frame after.
-        if (!(timer <= 25f)) 
+        if (timer > 25f) 
 		{ 
 			sur.active = true; 
 			cam.active = false; 
