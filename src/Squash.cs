@@ -8,10 +8,6 @@ public class Squash : MonoBehaviour
 	public GameObject ball;
 	public int check;
 
-    public Squash()
-    {
-    }
-
     public void Update()
     {
         var f = Vector3.Distance(sur.transform.position, ball.transform.position);

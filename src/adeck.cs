@@ -10,10 +10,6 @@ public class adeck : MonoBehaviour
     public GameObject glassbroken;
     public float distance;
 
-    public adeck()
-    {
-    }
-
     public void Update()
     {
         distance = Vector3.Distance(sur.transform.position, water.transform.position);

@@ -8,10 +8,6 @@ public class blinking : MonoBehaviour
 {
 	public float timer = 1f;
 
-    public blinking()
-    {
-    }
-
 	public IEnumerator Start() {
 		while (true) {
 			yield return new WaitForSeconds(timer);

@@ -7,10 +7,6 @@ public class copyrotation : MonoBehaviour
 	public GameObject cam;
 	public GameObject surcam;
 
-    public copyrotation()
-    {
-    }
-
     public void Update()
     {
         // Copies rotation only, every frame; cam keeps its own position.

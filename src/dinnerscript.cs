@@ -17,10 +17,6 @@ public class dinnerscript : MonoBehaviour
 	public GameObject keyobtain;
 	public GameObject lockedbox;
 
-    public dinnerscript()
-    {
-    }
-
 	// water rises an locked box and key
     public void Update()
     {

@@ -27,10 +27,6 @@ public class edeck : MonoBehaviour
 	public float distancedoor;
 	public float distancedoor2;
 
-    public edeck()
-    {
-    }
-
 	// Use this for initialization
     public void Start()
     {

@@ -10,10 +10,6 @@ public class finalsinkcode : MonoBehaviour
 	public GameObject cam;
 	public float confirm;
 
-    public finalsinkcode()
-    {
-    }
-
     public void Update()
     {
         distance = Vector3.Distance(sur.transform.position, boat.transform.position);

@@ -16,10 +16,6 @@ public class iceberg : MonoBehaviour
 	public GameObject campos2;
 	public float timer;
 
-    public iceberg()
-    {
-    }
-
     public void Update()
     {
         bool a = true;

@@ -7,10 +7,6 @@ public class knipperbom : MonoBehaviour
 	public float timer;
 	public GameObject lights;
 
-    public knipperbom()
-    {
-    }
-
     public void Update()
     {
         timer += Time.deltaTime;

@@ -8,10 +8,6 @@ public class loading : MonoBehaviour
 	public float time;
 	public float timer;
 
-    public loading()
-    {
-    }
-
 	// Update is called once per frame
     public void Update()
     {

@@ -9,10 +9,6 @@ public class menuanimation : MonoBehaviour
 	public GameObject can;
 	public float timer;
 
-    public menuanimation()
-    {
-    }
-
     public void Start()
     {
         // Resets time scale, which the pause screen leaves at 0.01 when M loads the menu.

@@ -8,10 +8,6 @@ public class pause : MonoBehaviour
 	public GameObject sur;
 	public float timer;
 
-    public pause()
-    {
-    }
-
     public void Update()
     {
         bool a = true;

@@ -6,10 +6,6 @@ public class playsound : MonoBehaviour
 {
 	public AudioSource test;
 
-    public playsound()
-    {
-    }
-
     public void Start()
     {
         // Playback starts 37 seconds into the clip.

@@ -8,10 +8,6 @@ public class wakeupcode : MonoBehaviour
 	public GameObject cam;
 	public float timer;
 
-    public wakeupcode()
-    {
-    }
-
     public void Update()
     {
         timer += Time.deltaTime;
