@@ -32,7 +32,6 @@ public class CDECK : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool ar = true;
 		float distance;
 
 		Vector3 shakeposition;
@@ -101,7 +100,7 @@ public class CDECK : MonoBehaviour {
 		}
 
 		// The final door opens only once the key has been taken.
-		if (keyobtain.active == ar) {
+		if (keyobtain.active) {
 			if (distancedoorknob < 2) {
 				if (Input.GetKey (KeyCode.E)) {
 					doorfinal.active = false;

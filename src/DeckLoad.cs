@@ -62,11 +62,6 @@ public class DeckLoad : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-
-		bool ar;
-		ar = true;
-
-
 		distanceToObtain = Vector3.Distance (sur.transform.position, obtainkeyshere.transform.position);
 		distancePiano = Vector3.Distance (sur.transform.position, piano.transform.position);
 
@@ -95,7 +90,7 @@ public class DeckLoad : MonoBehaviour {
 			}
 		}
 
-		if (piano.active == ar) {
+		if (piano.active) {
 			if (Input.GetKeyDown(KeyCode.F)) {
 				// Switching each note object off and on again makes its enable handling run again
 				// on every press.
@@ -127,7 +122,7 @@ public class DeckLoad : MonoBehaviour {
 			}
 		}
 
-		if (sursquash.active == ar) {
+		if (sursquash.active) {
 			if (Input.GetKey(KeyCode.Q)) {
 				surcam.active = true;
 				sursquash.active = false;

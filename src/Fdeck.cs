@@ -21,9 +21,6 @@ public class Fdeck : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void Update () {
-		bool ar;
-		ar = true;
-
 		float distance1;
 		float distance2;
 		float distance3;
@@ -61,7 +58,7 @@ public class Fdeck : MonoBehaviour {
 		// take the axe and break the door.
 		if (distance1 < 2) {
 			if (Input.GetKey (KeyCode.E)) {
-				if (axeobtain.active == ar) {
+				if (axeobtain.active) {
 					door.active = false;
 					doorbreak.active = true;
 					doorknob.active = false;
@@ -83,7 +80,7 @@ public class Fdeck : MonoBehaviour {
 
 		if (distance4 < 2) {
 			if (Input.GetKey(KeyCode.E)) {
-				if (keyobtain.active == ar) {
+				if (keyobtain.active) {
 					fence.active = false;
 					infobox.active = false;
 				}

@@ -9,9 +9,6 @@ public class Flashlight : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void Update() {
-		bool ar;
-		ar = true;
-
 		timer = timer + Time.deltaTime;
 
 
@@ -24,7 +21,7 @@ public class Flashlight : MonoBehaviour {
 			}
 		}
 
-		if (flash.active == ar) {
+		if (flash.active) {
 
 			if (Input.GetKeyDown (KeyCode.F)) {
 				if (timer > 0.1f) {

@@ -26,10 +26,7 @@ public class Pressstart : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool ar;
-		ar = true;
-	
-		if (optionsmenu.active == ar) {
+		if (optionsmenu.active) {
 			// Escape also reaches the block below in the same frame, so it closes options and the
 			// deck choice together.
 			if (Input.GetKey (KeyCode.Escape)) {
@@ -40,7 +37,7 @@ public class Pressstart : MonoBehaviour {
 
 		// Return loads "Loading" only while the deck choice is open.
 		if (Input.GetKeyDown (KeyCode.Return)) {
-			if (choosedeck.active == ar) {
+			if (choosedeck.active) {
 				Application.LoadLevel ("Loading");
 			}
 		}
@@ -53,7 +50,7 @@ public class Pressstart : MonoBehaviour {
 		}
 
 
-		if (choosedeck.active == ar) {
+		if (choosedeck.active) {
 			if (Input.GetKeyDown (KeyCode.E)) {
 				Application.LoadLevel ("sinkE");
 			}

@@ -20,7 +20,6 @@ public class dinnerscript : MonoBehaviour
 	// water rises an locked box and key
     public void Update()
     {
-        bool b = true;
         distance = Vector3.Distance(sur.transform.position, wat.transform.position);
         distancedoor = Vector3.Distance(sur.transform.position, doorknob.transform.position);
         distancekey = Vector3.Distance(sur.transform.position, key.transform.position);
@@ -36,7 +35,7 @@ public class dinnerscript : MonoBehaviour
         // An active keyobtain is the has-key flag; key pickup runs first, so both can happen in
         // one frame.
         if (distancedoor < 2f && Input.GetKey(KeyCode.E) 
-               && keyobtain.active == b) 
+               && keyobtain.active) 
 		{ 
 			door.active = false; 
 			dooropen.active = true; 

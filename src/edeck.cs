@@ -36,7 +36,6 @@ public class edeck : MonoBehaviour
 	// Update is called once per frame
     public void Update()
     {
-        bool a = true;
         distancedoorpress = Vector3.Distance(sur.transform.position, doorknob.transform.position);
         distancedoor = Vector3.Distance(sur.transform.position, doorknob2.transform.position);
         distancedoor2 = Vector3.Distance(sur.transform.position, doorknob3.transform.position);
@@ -49,13 +48,13 @@ public class edeck : MonoBehaviour
 			doorpressure.active = false; 
 		}  
         // An open pressure door lifts the water 0.2 units per second.
-        if (doorpressureopen.active == a) 
+        if (doorpressureopen.active) 
             water.transform.position = new Vector3(water.transform.position.x,(water.transform.position.y + (Time.deltaTime*0.2f)), water.transform.position.z);
 		
         // With water above 109.5 the door breaks; clearing doorpressureopen halts that rise and
         // stops this block repeating.
         if (water.transform.position.y > 109.5f 
-               && doorpressureopen.active == a)
+               && doorpressureopen.active)
         { 
 			door.active = false; 
 			infobox.active = false; 
@@ -68,7 +67,7 @@ public class edeck : MonoBehaviour
 			dooropen.active = true; 
 		}	 
         // The second door adds 0.03 units per second, on top of any pressure-door rise.
-        if (dooropen.active == a) 
+        if (dooropen.active) 
             water.transform.position = new Vector3(water.transform.position.x,(water.transform.position.y + (Time.deltaTime*0.03f)), water.transform.position.z);
         if (distancedoor2 < 2f && Input.GetKey(KeyCode.E))
         {
@@ -83,7 +82,7 @@ public class edeck : MonoBehaviour
             waterspray.active = true;
         }
         // Active spray pushes the table along z by one unit per second, without a limit.
-        if (waterspray.active == a)
+        if (waterspray.active)
             tablefly.transform.position = new Vector3(tablefly.transform.position.x, tablefly.transform.position.y, (tablefly.transform.position.z + (Time.deltaTime)));
 	}
 } 

@@ -18,7 +18,6 @@ public class iceberg : MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
         timer += Time.deltaTime; 
         // Runs only between 3 and 3.1 seconds, moving the intro camera once.
         if (timer > 3f && timer < 3.1f) 
@@ -27,7 +26,7 @@ public class iceberg : MonoBehaviour
 			campos2.active = true; 
 		}
         // After 5 seconds control passes to the player, once.
-        if (timer > 5f && camintro.active == a)
+        if (timer > 5f && camintro.active)
         { 
 			camintro.active = false; 
 			sur.active = true; 

@@ -10,7 +10,6 @@ public class pause : MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
         timer += Time.deltaTime;
         if (Input.GetKeyDown(KeyCode.Escape) && !pauseimage.active) 
 		{ 
@@ -25,7 +24,7 @@ public class pause : MonoBehaviour
 		}  
         // Opening sets timer to 0; at 60 fps each frame adds about 0.00017, so a new press closes
         // it only after six frames.
-        if (pauseimage.active == a && Input.GetKeyDown(KeyCode.Escape) && timer > 0.001f)
+        if (pauseimage.active && Input.GetKeyDown(KeyCode.Escape) && timer > 0.001f)
         { 
 			pauseimage.active = false; 
 			Time.timeScale = 1f; 
