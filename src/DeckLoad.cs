@@ -3,10 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class DeckLoad : MonoBehaviour {
 
-	/// <summary>
-	/// Holds the start position as a boxed Vector3, so it must be cast back where it is used.
-	/// </summary>
-	public object originalPos;
+	public Vector3 originalPos;
 	public GameObject sur;
 	public GameObject edeck;
 	public GameObject ddeck;
@@ -79,7 +76,7 @@ public class DeckLoad : MonoBehaviour {
 
 		// A player who falls below y -1 goes back to the position saved in Start.
 		if (sur.transform.position.y < -1) {
-			sur.transform.position = (Vector3)originalPos;
+			sur.transform.position = originalPos;
 		}
 
 		// E within 2 units swaps the player camera for the piano view; Q in that view swaps back.

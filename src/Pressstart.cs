@@ -103,7 +103,7 @@ public class Pressstart : MonoBehaviour {
 		// Reads the slider's value by property name through reflection; the cast requires that
 		// value to be a float.
 		Component slider = audioobject.GetComponent ("Slider");
-		AudioListener.volume = (System.Single) slider.GetType ().GetProperty ("value").GetValue (slider, null);
+		AudioListener.volume = (float) slider.GetType ().GetProperty ("value").GetValue (slider, null);
 	}
 
 	public virtual void Low()
