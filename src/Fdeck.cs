@@ -21,29 +21,29 @@ public class Fdeck : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void Update () {
-		float distance1;
-		float distance2;
-		float distance3;
-		float distance4;
+		float distanceKnob;
+		float distanceAxe;
+		float distanceKey;
+		float distanceFence;
 
-		distance1 = Vector3.Distance (sur.transform.position, doorknob.transform.position);
-		distance2 = Vector3.Distance (sur.transform.position, axe.transform.position);
-		distance3 = Vector3.Distance (sur.transform.position, key.transform.position);
-		distance4 = Vector3.Distance (sur.transform.position, fence.transform.position);
+		distanceKnob = Vector3.Distance (sur.transform.position, doorknob.transform.position);
+		distanceAxe = Vector3.Distance (sur.transform.position, axe.transform.position);
+		distanceKey = Vector3.Distance (sur.transform.position, key.transform.position);
+		distanceFence = Vector3.Distance (sur.transform.position, fence.transform.position);
 
-		if (distance1 < 2) {
+		if (distanceKnob < 2) {
 			if (Input.GetKey(KeyCode.E)) {
 				// The knob shows only while E is held within 2 units and is hidden beyond 2.
 				doorknob.active = true;
 			}
 		}
 
-		if (distance1 > 2) {
+		if (distanceKnob > 2) {
 			doorknob.active = false;
 		}
 
 
-		if (distance2 < 2) {
+		if (distanceAxe < 2) {
 			if (Input.GetKey(KeyCode.E)) {
 				// axeobtain being active is the only record of holding the axe, and the door check
 				// below tests it.
@@ -56,7 +56,7 @@ public class Fdeck : MonoBehaviour {
 
 		// This runs after the axe pickup, so a single held E near both the axe and the knob can
 		// take the axe and break the door.
-		if (distance1 < 2) {
+		if (distanceKnob < 2) {
 			if (Input.GetKey (KeyCode.E)) {
 				if (axeobtain.active) {
 					door.active = false;
@@ -69,7 +69,7 @@ public class Fdeck : MonoBehaviour {
 			}
 		}
 
-		if (distance3 < 2) {
+		if (distanceKey < 2) {
 			if (Input.GetKey(KeyCode.E)) {
 				// keyobtain being active is what lets the fence open below.
 				keyobtain.active = true;
@@ -78,7 +78,7 @@ public class Fdeck : MonoBehaviour {
 		}
 
 
-		if (distance4 < 2) {
+		if (distanceFence < 2) {
 			if (Input.GetKey(KeyCode.E)) {
 				if (keyobtain.active) {
 					fence.active = false;

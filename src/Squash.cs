@@ -10,8 +10,8 @@ public class Squash : MonoBehaviour
 
     public void Update()
     {
-        var f = Vector3.Distance(sur.transform.position, ball.transform.position);
-        if (f < 2 && Input.GetMouseButtonDown(0))
+        var distance = Vector3.Distance(sur.transform.position, ball.transform.position);
+        if (distance < 2 && Input.GetMouseButtonDown(0))
         {
             // Integer Random.Range excludes the max, so sideways speed is -2, -1, 0 or 1.
             ball.GetComponent<Rigidbody>().velocity = new Vector3(UnityEngine.Random.Range(-2, 2), 6, -6);
