@@ -19,11 +19,7 @@ public class Elevator : MonoBehaviour {
 				Vector3 position;
 				position = player.transform.position;
 				position.x = elevator.transform.position.x;
-				player.transform.position = position;
-				position = player.transform.position;
 				position.z = elevator.transform.position.z;
-				player.transform.position = position;
-				position = player.transform.position;
 				position.y = elevator.transform.position.y + 1f;
 				player.transform.position = position;
 			}

@@ -36,10 +36,9 @@ public class iceberg : MonoBehaviour
         if (distance < 10) { p.active = true; bell.active = true; }
         if (p.transform.position.x > -330 && p.transform.position.x < -225)
 		{ 
-			float x = 1; 
 			// Sine of deltaTime is tiny: at 0.02 seconds x is about -26.32.
-			float y = 4 * Mathf.Sin(Time.deltaTime*x) - 26.4f; 
-			titanic.transform.position = new Vector3(y, titanic.transform.position.y, titanic.transform.position.z);
+			float x = 4 * Mathf.Sin(Time.deltaTime) - 26.4f; 
+			titanic.transform.position = new Vector3(x, titanic.transform.position.y, titanic.transform.position.z);
 			shakeobject.active = true; 
 		}  
         // p moving right past -192 ends the shake; past -110 the next level loads.
